@@ -42,9 +42,9 @@ public abstract class SceneTest
         return (T)Add(typeof(T));
     }
 
-    protected static string Text(MonoBehaviour script, string field = "Text")
+    protected static string Text(MonoBehaviour script)
     {
-        return ((GUIText)script.GetType().GetField(field).GetValue(script)).text;
+        return ((GUIText)script.GetType().GetField("Text").GetValue(script)).text;
     }
 
     protected static void Frames(int count, float seconds)
