@@ -23,7 +23,7 @@ public class Level4Timer : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider other)
     {
-        if ((timer < PlayerPrefs.GetInt("rekord4")))
+        if ((timer < PlayerPrefs.GetInt("rekord4", 99999)))
         {
             PlayerPrefs.SetInt("wynik4", (int)timer);
             PlayerPrefs.SetInt("rekord4", (int)timer);

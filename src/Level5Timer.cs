@@ -23,7 +23,7 @@ public class Level5Timer : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider other)
     {
-        if ((timer < PlayerPrefs.GetInt("rekord5")))
+        if ((timer < PlayerPrefs.GetInt("rekord5", 99999)))
         {
             PlayerPrefs.SetInt("wynik5", (int)timer);
             PlayerPrefs.SetInt("rekord5", (int)timer);

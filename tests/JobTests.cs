@@ -142,6 +142,23 @@ public class JobTests : SceneTest
         Assert.Equal("pokazpunktow" + course, Level);
     }
 
+    [Theory]
+    [InlineData(typeof(przenoszeniepola2), 11, "2")]
+    [InlineData(typeof(przenoszeniepola3), 13, "3")]
+    [InlineData(typeof(przenoszeniepola6), 11, "6")]
+    [InlineData(typeof(Level4Timer), 1, "4")]
+    [InlineData(typeof(Level5Timer), 1, "5")]
+    public void FirstFinishWithNoStoredRecordSavesTheRecord(Type script, int touches, string course)
+    {
+        MonoBehaviour finish = Add(script);
+        PlayerLoop.Frame(60.7f);
+        for (int touch = 0; touch < touches; touch++)
+        {
+            Enter(finish);
+        }
+        Assert.Equal(60, PlayerPrefs.GetInt("rekord" + course));
+    }
+
     [Fact]
     public void TaxiCountsPassengersUntilTimeRunsOut()
     {

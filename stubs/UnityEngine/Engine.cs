@@ -32,9 +32,9 @@ namespace UnityEngine
         /// </summary>
         public static readonly SortedDictionary<string, object> saved = new SortedDictionary<string, object>(StringComparer.Ordinal);
 
-        public static int GetInt(string key)
+        public static int GetInt(string key, int defaultValue = 0)
         {
-            return saved.TryGetValue(key, out object value) && value is int number ? number : 0;
+            return saved.TryGetValue(key, out object value) && value is int number ? number : defaultValue;
         }
 
         public static void SetInt(string key, int value)
