@@ -13,7 +13,7 @@ public class UstawienieRekordu : MonoBehaviour
 		if (PlayerPrefs.GetInt("ustawienierekordu") == 0)
 		{
 			PlayerPrefs.SetInt("ustawienierekordu", 1);
-			PlayerPrefs.SetInt("rekord", 99999999);
+			PlayerPrefs.SetInt("rekord", 99999);
 		}
 	}
 

@@ -15,7 +15,7 @@ public class pokazpunktow : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// The seed value of 99999999 matches neither check, so the label keeps its previous text.
+		// A value above 99999 matches neither check, so the label keeps its previous text.
 		if (PlayerPrefs.GetInt("rekord") == 99999)
 		{
 			Text.text = "High Score: none";

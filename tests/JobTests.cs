@@ -65,7 +65,7 @@ public class JobTests : SceneTest
     {
         Add<UstawienieRekordu>();
         PlayerLoop.Frame(0.02f);
-        Assert.Equal(99999999, PlayerPrefs.GetInt("rekord"));
+        Assert.Equal(99999, PlayerPrefs.GetInt("rekord"));
         PlayerPrefs.SetInt("rekord", 70);
         Add<UstawienieRekordu>();
         PlayerLoop.Frame(0.02f);
