@@ -8,16 +8,10 @@ public class Kliknij2 : MonoBehaviour
     }
     public virtual void Update()
     {
-        Touch T;
-        int uY;
-        uY = 0;
-        Touch[] dwI;
-        dwI = Input.touches;
         // Any touch that began this frame opens 01hub. Held or moving touches are ignored.
-        for (int uY2 = uY; (uY2 < (dwI).Length); uY2++)
+        foreach (Touch touch in Input.touches)
         {
-            T = (dwI[uY2]);
-            if ((T.phase == TouchPhase.Began))
+            if (touch.phase == TouchPhase.Began)
             {
                 Debug.Log("space key was pressed");
                 Application.LoadLevel("01hub");
