@@ -14,21 +14,9 @@ public class parallax : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        float yE;
-        yE = (target.transform.position.y / 3);
-        Vector3 T;
-        T = this.transform.position;
-        float yH;
-        T.y = yH = yE;
-        Vector3 T1;
-        this.transform.position = T1 = T;
-        float xE;
-        xE = (target.transform.position.x / 3);
-        Vector3 T2;
-        T2 = this.transform.position;
-        float xH;
-        T2.x = xH = xE;
-        Vector3 T3;
-        this.transform.position = T3 = T2;
+        Vector3 position = this.transform.position;
+        position.y = target.transform.position.y / 3;
+        position.x = target.transform.position.x / 3;
+        this.transform.position = position;
     }
 }

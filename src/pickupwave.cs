@@ -13,16 +13,11 @@ public class pickupwave : MonoBehaviour
         // Bobbing pauses whenever time scale is not exactly 1.
         if ((Time.timeScale == 1))
         {
-            float yE;
+            Vector3 position = this.transform.position;
             // Swings 0.1 units either side of the start height at 6 rad/s, about one cycle per
             // 1.05 s.
-            yE = (yPosition + (Mathf.Sin((Time.time * 6)) / 10));
-            Vector3 T;
-            T = this.transform.position;
-            float yH;
-            T.y = yH = yE;
-            Vector3 T1;
-            this.transform.position = T1 = T;
+            position.y = yPosition + Mathf.Sin(Time.time * 6) / 10;
+            this.transform.position = position;
         }
     }
 }
