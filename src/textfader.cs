@@ -10,14 +10,9 @@ public class textfader : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        float colorA;
-        colorA = 0;
-        Color T;
-        T = fontFace.material.color;
-        float colorA2;
-        T.a = colorA2 = colorA;
-        Color T1;
-        fontFace.material.color = T1 = T;
+        Color color = fontFace.material.color;
+        color.a = 0;
+        fontFace.material.color = color;
     }
     public virtual void Update()
     {
@@ -29,14 +24,9 @@ public class textfader : MonoBehaviour
             {
                 if (!((fontFace.material.color.a >= 1)))
                 {
-                    float colorA3;
-                    colorA3 = (fontFace.material.color.a + (Time.deltaTime / 2));
-                    Color colorH;
-                    colorH = fontFace.material.color;
-                    float colorA4;
-                    colorH.a = colorA4 = colorA3;
-                    Color colorH2;
-                    fontFace.material.color = colorH2 = colorH;
+                    Color color = fontFace.material.color;
+                    color.a += Time.deltaTime / 2;
+                    fontFace.material.color = color;
                 }
             }
         }
@@ -44,14 +34,9 @@ public class textfader : MonoBehaviour
         // about 4.5 s in.
         if (!((counter <= 2.5f)))
         {
-            float colorA5;
-            colorA5 = (fontFace.material.color.a - (Time.deltaTime / 2));
-            Color colorH3;
-            colorH3 = fontFace.material.color;
-            float colorA6;
-            colorH3.a = colorA6 = colorA5;
-            Color colorH4;
-            fontFace.material.color = colorH4 = colorH3;
+            Color color = fontFace.material.color;
+            color.a -= Time.deltaTime / 2;
+            fontFace.material.color = color;
             if (!((fontFace.material.color.a > 0)))
             {
                 Destroy(this.gameObject);
