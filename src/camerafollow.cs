@@ -22,7 +22,7 @@ public class camerafollow : MonoBehaviour
         {
             // If the camera is at or past x + deadZone, it snaps to that edge. For example, player
             // x 10 with deadZone 2 puts the camera at x 12.
-            if (!(cam.transform.position.x < this.transform.position.x + deadZone))
+            if (cam.transform.position.x >= this.transform.position.x + deadZone)
             {
                 Vector3 position = cam.transform.position;
                 position.x = this.transform.position.x + deadZone;
@@ -30,7 +30,7 @@ public class camerafollow : MonoBehaviour
             }
             // Runs after the right-edge check, so with deadZone 0 the camera always ends on the
             // player's x.
-            if (!(cam.transform.position.x > this.transform.position.x - deadZone))
+            if (cam.transform.position.x <= this.transform.position.x - deadZone)
             {
                 Vector3 position = cam.transform.position;
                 position.x = this.transform.position.x - deadZone;
@@ -39,13 +39,13 @@ public class camerafollow : MonoBehaviour
         }
         if (followVertical == true)
         {
-            if (!(cam.transform.position.y < this.transform.position.y + deadZone))
+            if (cam.transform.position.y >= this.transform.position.y + deadZone)
             {
                 Vector3 position = cam.transform.position;
                 position.y = this.transform.position.y + deadZone;
                 cam.transform.position = position;
             }
-            if (!(cam.transform.position.y > this.transform.position.y - deadZone))
+            if (cam.transform.position.y <= this.transform.position.y - deadZone)
             {
                 Vector3 position = cam.transform.position;
                 position.y = this.transform.position.y - deadZone;
@@ -54,7 +54,7 @@ public class camerafollow : MonoBehaviour
         }
         // Applies even when followVertical is false, so no frame ends with the camera below
         // minimumHeight.
-        if (!(cam.transform.position.y >= minimumHeight))
+        if (cam.transform.position.y < minimumHeight)
         {
             Vector3 position = cam.transform.position;
             position.y = minimumHeight;

@@ -282,8 +282,7 @@ public class przenoszeniepola : MonoBehaviour
 		{
 			TextRobocze = 0;
 		}
-		// Written as !(timer >= 0) so that the round ends once the timer drops below zero.
-		if (!(timer >= 0))
+		if (timer < 0)
 		{
 			if (roboczy == 1)
 			{

@@ -71,7 +71,7 @@ public class przenoszeniepola2 : MonoBehaviour
 		{
 			// The float is compared with the int record. A timer of 61.5 against a record of 61
 			// counts as greater, so the record stays.
-			if (!(timer >= PlayerPrefs.GetInt("rekord2", 99999)))
+			if (timer < PlayerPrefs.GetInt("rekord2", 99999))
 			{
 				// The time is truncated, so 60.9 is saved as 60.
 				PlayerPrefs.SetInt("wynik2", (int)timer);
@@ -79,7 +79,7 @@ public class przenoszeniepola2 : MonoBehaviour
 				PlayerPrefs.SetInt("exp", exp);
 				Application.LoadLevel("pokazpunktow2");
 			}
-			if (!(timer <= PlayerPrefs.GetInt("rekord2")))
+			if (timer > PlayerPrefs.GetInt("rekord2"))
 			{
 				PlayerPrefs.SetInt("wynik2", (int)timer);
 				PlayerPrefs.SetInt("exp", exp);

@@ -77,7 +77,7 @@ public class przenoszeniepola3 : MonoBehaviour
 		{
 			// The float timer is compared with the int record. For example, 75.4 against 75 takes
 			// the "greater" branch.
-			if (!(timer >= PlayerPrefs.GetInt("rekord3", 99999)))
+			if (timer < PlayerPrefs.GetInt("rekord3", 99999))
 			{
 				// The time is truncated before saving, so 74.9 becomes 74.
 				PlayerPrefs.SetInt("wynik3", (int)timer);
@@ -85,7 +85,7 @@ public class przenoszeniepola3 : MonoBehaviour
 				PlayerPrefs.SetInt("exp", exp);
 				Application.LoadLevel("pokazpunktow3");
 			}
-			if (!(timer <= PlayerPrefs.GetInt("rekord3")))
+			if (timer > PlayerPrefs.GetInt("rekord3"))
 			{
 				PlayerPrefs.SetInt("wynik3", (int)timer);
 				PlayerPrefs.SetInt("exp", exp);

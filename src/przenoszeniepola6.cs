@@ -69,7 +69,7 @@ public class przenoszeniepola6 : MonoBehaviour
 		if (przemieszczacz == 11)
 		{
 			// A timer of 50.3 against a record of 50 counts as greater, so the record stands.
-			if (!(timer >= PlayerPrefs.GetInt("rekord6", 99999)))
+			if (timer < PlayerPrefs.GetInt("rekord6", 99999))
 			{
 				// Truncated when saved, so 49.8 becomes 49.
 				PlayerPrefs.SetInt("wynik6", (int)timer);
@@ -77,7 +77,7 @@ public class przenoszeniepola6 : MonoBehaviour
 				PlayerPrefs.SetInt("exp", exp);
 				Application.LoadLevel("pokazpunktow6");
 			}
-			if (!(timer <= PlayerPrefs.GetInt("rekord6")))
+			if (timer > PlayerPrefs.GetInt("rekord6"))
 			{
 				PlayerPrefs.SetInt("wynik6", (int)timer);
 				PlayerPrefs.SetInt("exp", exp);
