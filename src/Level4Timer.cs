@@ -14,7 +14,7 @@ public class Level4Timer : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        timer = (timer + Time.deltaTime);
+        timer += Time.deltaTime;
         Debug.Log(timer);
     }
     /// <summary>
@@ -23,18 +23,18 @@ public class Level4Timer : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider other)
     {
-        if ((timer < PlayerPrefs.GetInt("rekord4", 99999)))
+        if (timer < PlayerPrefs.GetInt("rekord4", 99999))
         {
             PlayerPrefs.SetInt("wynik4", (int)timer);
             PlayerPrefs.SetInt("rekord4", (int)timer);
             Application.LoadLevel("pokazpunktow4");
         }
-        if ((timer > PlayerPrefs.GetInt("rekord4")))
+        if (timer > PlayerPrefs.GetInt("rekord4"))
         {
             PlayerPrefs.SetInt("wynik4", (int)timer);
             Application.LoadLevel("pokazpunktow4");
         }
-        if ((timer == PlayerPrefs.GetInt("rekord4")))
+        if (timer == PlayerPrefs.GetInt("rekord4"))
         {
             PlayerPrefs.SetInt("wynik4", (int)timer);
             Application.LoadLevel("pokazpunktow4");

@@ -14,7 +14,7 @@ public class Level5Timer : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        timer = (timer + Time.deltaTime);
+        timer += Time.deltaTime;
         Debug.Log(timer);
     }
     /// <summary>
@@ -23,18 +23,18 @@ public class Level5Timer : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider other)
     {
-        if ((timer < PlayerPrefs.GetInt("rekord5", 99999)))
+        if (timer < PlayerPrefs.GetInt("rekord5", 99999))
         {
             PlayerPrefs.SetInt("wynik5", (int)timer);
             PlayerPrefs.SetInt("rekord5", (int)timer);
             Application.LoadLevel("pokazpunktow5");
         }
-        if ((timer > PlayerPrefs.GetInt("rekord5")))
+        if (timer > PlayerPrefs.GetInt("rekord5"))
         {
             PlayerPrefs.SetInt("wynik5", (int)timer);
             Application.LoadLevel("pokazpunktow5");
         }
-        if ((timer == PlayerPrefs.GetInt("rekord5")))
+        if (timer == PlayerPrefs.GetInt("rekord5"))
         {
             PlayerPrefs.SetInt("wynik5", (int)timer);
             Application.LoadLevel("pokazpunktow5");

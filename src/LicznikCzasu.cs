@@ -11,8 +11,7 @@ public class LicznikCzasu : MonoBehaviour
     /// </summary>
     public virtual IEnumerator Start()
     {
-        for (
-; ; )
+        for (; ; )
         {
             yield return new WaitForSeconds(1);
             Licznik++;

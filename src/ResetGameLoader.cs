@@ -8,7 +8,7 @@ public class ResetGameLoader : MonoBehaviour
     {
         // Runs while "Reset" is 0, which includes a first launch with no key saved. Seeds every
         // result and record with 99999 so any finished time beats it.
-        if ((PlayerPrefs.GetInt("Reset") == 0))
+        if (PlayerPrefs.GetInt("Reset") == 0)
         {
             PlayerPrefs.SetInt("wynik", 99999);
             PlayerPrefs.SetInt("rekord", 99999);
@@ -29,7 +29,7 @@ public class ResetGameLoader : MonoBehaviour
             Application.LoadLevel("01hub");
         }
         // Later launches keep saved records and just wait two seconds before the hub.
-        if ((PlayerPrefs.GetInt("Reset") == 1))
+        if (PlayerPrefs.GetInt("Reset") == 1)
         {
             yield return new WaitForSeconds(2);
             Application.LoadLevel("01hub");

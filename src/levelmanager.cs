@@ -14,7 +14,7 @@ public class levelmanager : MonoBehaviour
     }
     public virtual void OnTriggerEnter(Collider other)
     {
-        if ((other.tag == "Player"))
+        if (other.tag == "Player")
         {
             Application.LoadLevel(nextLevel);
         }

@@ -10,15 +10,15 @@ public class menu : MonoBehaviour
         // scene; any other value does nothing.
         if (GUI.Button(new Rect(0, (Screen.height / 3 * 2), (Screen.width / 3), (Screen.height / 3)), blankGfx, string.Empty))
         {
-            if ((PlayerPrefs.GetFloat("savedLevel") == 5))
+            if (PlayerPrefs.GetFloat("savedLevel") == 5)
             {
                 Application.LoadLevel("Arena2");
             }
-            if ((PlayerPrefs.GetFloat("savedLevel") == 6))
+            if (PlayerPrefs.GetFloat("savedLevel") == 6)
             {
                 Application.LoadLevel("Arena3");
             }
-            if ((PlayerPrefs.GetFloat("savedLevel") == 3))
+            if (PlayerPrefs.GetFloat("savedLevel") == 3)
             {
                 Application.LoadLevel("level3");
             }

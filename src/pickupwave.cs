@@ -11,7 +11,7 @@ public class pickupwave : MonoBehaviour
     public virtual void Update()
     {
         // Bobbing pauses whenever time scale is not exactly 1.
-        if ((Time.timeScale == 1))
+        if (Time.timeScale == 1)
         {
             Vector3 position = this.transform.position;
             // Swings 0.1 units either side of the start height at 6 rad/s, about one cycle per
